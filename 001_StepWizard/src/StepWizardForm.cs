@@ -191,6 +191,8 @@ namespace StepWizard
             // writes their Text directly.
             this.pageLabel.DataBindings.Add("Text", this, "Title");
             this.pageSubLabel.DataBindings.Add("Text", this, "SubTitle");
+            // Cancel closes the form only through cancelButton_Click, so a page can veto it.
+            this.cancelButton.DialogResult = DialogResult.None;
         }
 
         #endregion // constructors
@@ -331,6 +333,9 @@ namespace StepWizard
 
             // A null subtitle shows as an empty line.
             this.pageSubLabel.Text = null == this.CurrentPage.SubTitle ? "" : this.CurrentPage.SubTitle;
+            // Title and SubTitle follow the labels, so the bindings keep the header when the form is shown.
+            this.Title = this.pageLabel.Text;
+            this.SubTitle = this.pageSubLabel.Text;
         }
 
         /// <summary>
@@ -404,6 +409,12 @@ namespace StepWizard
             if (!this.Pages.Remove(page))
             {
                 return false;
+            }
+
+            // The current page keeps its place when a page before it is removed.
+            if (pageIndex < this.currentPageIndex)
+            {
+                this.currentPageIndex--;
             }
 
             this.CancelEvent -= page.OnCancel;
