@@ -13,87 +13,19 @@ namespace StepWizard
     public class StepWizardForm : Form, IStepWizardSheet
     {
         /// <summary>
-        /// Backing fields for the two events below. Each holds the combined OnCancel or OnClose
-        /// handlers of every added page, and stays null until a page is added.
+        /// Holds the combined OnCancel handlers of every added page, and stays null until a page is added.
         /// </summary>
-        private StepWizardPageActionDelegate cancelEvent;
-        private StepWizardPageActionDelegate closeEvent;
+        protected event StepWizardPageActionDelegate CancelEvent;
+
+        /// <summary>
+        /// Holds the combined OnClose handlers of every added page, and stays null until a page is added.
+        /// </summary>
+        protected event StepWizardPageActionDelegate CloseEvent;
 
         /// <summary>
         /// Delegate for page-events without parameters
         /// </summary>
         protected delegate void StepWizardPageActionDelegate();
-
-        /// <summary>
-        /// Reference for the event
-        /// </summary>
-        protected event StepWizardPageActionDelegate CancelEvent
-        {
-            // Lock-free add. Read the field, combine, and publish with CompareExchange only if the
-            // field still holds the value that was read. Otherwise another thread changed it, so
-            // retry with the newer value. Delegates are immutable, so each attempt builds a new
-            // one.
-            add
-            {
-                StepWizardPageActionDelegate handler = cancelEvent;
-                StepWizardPageActionDelegate assumed;
-
-                do
-                {
-                    assumed = handler;
-                    StepWizardPageActionDelegate init = (StepWizardPageActionDelegate)Delegate.Combine(assumed, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cancelEvent, init, assumed);
-                } while ((object)handler != (object)assumed);
-            }
-
-            // Same retry loop as add, but with Remove. Removing a handler that was never added
-            // leaves the list unchanged.
-            remove
-            {
-                StepWizardPageActionDelegate handler = cancelEvent;
-                StepWizardPageActionDelegate assumed;
-
-                do
-                {
-                    assumed = handler;
-                    StepWizardPageActionDelegate init = (StepWizardPageActionDelegate)Delegate.Remove(assumed, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref cancelEvent, init, assumed);
-                } while ((object)handler != (object)assumed);
-            }
-        }
-
-        /// <summary>
-        /// Reference for the event
-        /// </summary>
-        protected event StepWizardPageActionDelegate CloseEvent
-        {
-            // Same compare-and-swap loops as CancelEvent, applied to closeEvent.
-            add
-            {
-                StepWizardPageActionDelegate handler = closeEvent;
-                StepWizardPageActionDelegate assumed;
-
-                do
-                {
-                    assumed = handler;
-                    StepWizardPageActionDelegate init = (StepWizardPageActionDelegate)Delegate.Combine(assumed, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref closeEvent, init, assumed);
-                } while ((object)handler != (object)assumed);
-            }
-
-            remove
-            {
-                StepWizardPageActionDelegate handler = closeEvent;
-                StepWizardPageActionDelegate assumed;
-
-                do
-                {
-                    assumed = handler;
-                    StepWizardPageActionDelegate init = (StepWizardPageActionDelegate)Delegate.Remove(assumed, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref closeEvent, init, assumed);
-                } while ((object)handler != (object)assumed);
-            }
-        }
 
         private IContainer components;
 
@@ -578,10 +510,10 @@ namespace StepWizard
             // page keeps both delegates non-null because it cannot be removed.
             if (DialogResult.Cancel == this.DialogResult)
             {
-                this.cancelEvent();
+                this.CancelEvent();
             }
 
-            this.closeEvent();
+            this.CloseEvent();
         }
 
         #endregion // event handling
