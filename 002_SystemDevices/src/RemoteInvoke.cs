@@ -10,7 +10,7 @@ namespace System.Devices
         {
             int lcbOutput=0;
             IntPtr ppbOutput=IntPtr.Zero;
-            IntPtr pModClient=IntPtr.Zero;
+            IntPtr pStream=IntPtr.Zero;
             // InputData must not be null; its bytes are copied into unmanaged memory for the
             // device call.
             IntPtr pData=Marshal.AllocHGlobal(InputData.Length);
@@ -20,7 +20,7 @@ namespace System.Devices
                 Marshal.WriteByte(pData,index,InputData[index]);
                 index++;
             }
-            device.ISession.CeRapiInvoke(DLLPath,FunctionName,InputData.Length,pData,out lcbOutput,out ppbOutput,ref pModClient,0);
+            device.ISession.CeRapiInvoke(DLLPath,FunctionName,InputData.Length,pData,out lcbOutput,out ppbOutput,ref pStream,0);
             // OutputData is always assigned, and is an empty array when nothing is returned.
             OutputData=new byte[lcbOutput];
             if (lcbOutput != 0)
